@@ -22,10 +22,10 @@ public class civilianother : MonoBehaviour {
 		moveToBusStop = false;
 
 
-		// Only "BusStop1" to "BusStop7" are looked up, so the array holds indices 0 to 6.
-		BusStops = new GameObject[7];
+		// "BusStop1" to "BusStop8" are looked up, so the array holds indices 0 to 7.
+		BusStops = new GameObject[8];
 
-		for(var i=0;i<7;i++)
+		for(var i=0;i<8;i++)
 		{
 			BusStops[i]=GameObject.Find("BusStop"+(i+1));
 		}
@@ -116,7 +116,7 @@ public class civilianother : MonoBehaviour {
 
 
 			else if(MenuManager.LevelNo == 8 ){
-				// Index 7 lies past the seven-entry array, so reaching this branch throws.
+				// Index 7 holds "BusStop8".
 				Vector3 targetDir = BusStops[7].transform.position - transform.position;
 				Quaternion lookRotation = Quaternion.LookRotation (targetDir);
 				transform.rotation = lookRotation;
