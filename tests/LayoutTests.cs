@@ -2,12 +2,13 @@ using System;
 using UnityEngine;
 using Xunit;
 
-public class CivilianOtherTests {
+// Scripts that no scene of the game holds, each in a small layout of its own.
+public class LayoutTests {
 	[Fact]
 	public void CivilianWalksToTheBusStopOfLevelEight ()
 	{
 		GameObject civilian = null, limo = null, last = null;
-		// No scene of the game holds these: eight stops round the civilian, BusStop1 on +x.
+		// Eight stops round the civilian, BusStop1 on +x.
 		Host.Start (("layout", () => {
 			for (int i = 0; i < 8; i++) {
 				last = new GameObject ("BusStop" + (i + 1)) { tag = "BusStop" };
@@ -34,5 +35,35 @@ public class CivilianOtherTests {
 		Host.Run (2f);
 		Assert.Equal (0f, limo.GetComponent<Rigidbody> ().drag);
 		Assert.False (civilian);
+	}
+
+	[Fact]
+	public void TriggerFlagsFollowTheirTag ()
+	{
+		GameObject visitor = null;
+		Host.Start (("layout", () => {
+			var zone = new GameObject ("Zone");
+			zone.AddComponent<Collider> ();
+			zone.AddComponent<TargetTriggered> ();
+			zone.AddComponent<TrigerManager> ();
+			zone.AddComponent<healthmanager> ();
+			visitor = new GameObject ("Visitor");
+			visitor.AddComponent<Collider> ();
+			visitor.transform.position = new Vector3 (10f, 0f, 0f);
+		}));
+		healthmanager.GameOver = false;
+		foreach (var tag in new[] { "Untagged", "Player", "Bridge", "Terrin" }) {
+			visitor.tag = tag;
+			visitor.transform.position = new Vector3 (0.5f, 0f, 0f);
+			Host.Run (0.1f);
+			Assert.Equal (tag == "Player", TargetTriggered.CamStopTarget);
+			Assert.Equal (tag == "Bridge", TrigerManager.TargetGot);
+			Assert.Equal (tag == "Terrin", healthmanager.GameOver);
+			visitor.transform.position = new Vector3 (10f, 0f, 0f);
+			Host.Run (0.1f);
+			Assert.False (TargetTriggered.CamStopTarget);
+			Assert.False (TrigerManager.TargetGot);
+		}
+		Assert.True (healthmanager.GameOver);
 	}
 }
