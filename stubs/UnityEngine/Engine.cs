@@ -9,7 +9,7 @@ namespace UnityEngine {
 	public enum KeyCode { Escape = 27 }
 
 	public static class Time {
-		public static float deltaTime { get { return 1f / 60f; } }
+		public static float deltaTime { get { return Host.FrameTime; } }
 	}
 
 	public static class Input {
