@@ -62,15 +62,15 @@ public class MenuTests : Play {
 	[Fact]
 	public void LevelSelectShowsUnlockedLevels ()
 	{
-		for (int i = 2; i <= 12; i++)
+		for (int i = 2; i <= 15; i++)
 			PlayerPrefs.SetInt ("L" + i, i % 2 == 1 ? 1 : 2);
 		Run ("wait 1.1", "click PlayBus", "wait 0.1");
-		for (int i = 2; i <= 12; i++) {
+		for (int i = 2; i <= 15; i++) {
 			Assert.Equal (i % 2 == 1, Shown ("L" + i));
 			Assert.Equal (i % 2 == 0, Shown ("Lock" + i));
 		}
-		// Stop1 to Stop7 read L2 to L8, SStop1 to SStop4 read L9 to L12.
-		for (int i = 2; i <= 12; i++) {
+		// Stop1 to Stop7 read L2 to L8, SStop1 to SStop5 read L9 to L13.
+		for (int i = 2; i <= 13; i++) {
 			var stop = Obj (i <= 8 ? "Stop" + (i - 1) : "SStop" + (i - 8));
 			Assert.Equal (i % 2 == 1 ? Color.green : Color.red, stop.GetComponent<SpriteRenderer> ().color);
 		}

@@ -344,6 +344,39 @@ public class MenuManager : MonoBehaviour {
 			Lock12.gameObject.SetActive(true);
 			L12.gameObject.SetActive(false);
 		}
+		
+		if(PlayerPrefs.GetInt ("L13") == 1)
+		{
+			L13.gameObject.SetActive(true);
+			Lock13.gameObject.SetActive(false);
+		}
+		else
+		{
+			Lock13.gameObject.SetActive(true);
+			L13.gameObject.SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt ("L14") == 1)
+		{
+			L14.gameObject.SetActive(true);
+			Lock14.gameObject.SetActive(false);
+		}
+		else
+		{
+			Lock14.gameObject.SetActive(true);
+			L14.gameObject.SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt ("L15") == 1)
+		{
+			L15.gameObject.SetActive(true);
+			Lock15.gameObject.SetActive(false);
+		}
+		else
+		{
+			Lock15.gameObject.SetActive(true);
+			L15.gameObject.SetActive(false);
+		}
 	
 	}
 

@@ -28,7 +28,7 @@ public class StopColorChange : MonoBehaviour {
 
 		MountStops = new GameObject[5];
 
-		// Expects "SStop1" to "SStop5", but only the first four are coloured below.
+		// Expects "SStop1" to "SStop5".
 		for(var j=0;j<5;j++)
 		{
 			MountStops[j]=GameObject.Find("SStop"+(j+1));
@@ -96,8 +96,8 @@ public class StopColorChange : MonoBehaviour {
 	
 
 
-		// Mountain stops continue the key sequence: MountStops[0] reads L9 through MountStops[3]
-		// at L12.
+		// Mountain stops continue the key sequence: MountStops[0] reads L9 through MountStops[4]
+		// at L13.
 		if (PlayerPrefs.GetInt ("L9") == 1) {
 			MountStops[0].GetComponent<SpriteRenderer>().color = green;
 		} 
@@ -124,6 +124,13 @@ public class StopColorChange : MonoBehaviour {
 		} 
 		else {
 			MountStops[3].GetComponent<SpriteRenderer>().color = red;
+		}
+
+		if (PlayerPrefs.GetInt("L13")==1 ) {
+			MountStops[4].GetComponent<SpriteRenderer>().color = green;
+		} 
+		else {
+			MountStops[4].GetComponent<SpriteRenderer>().color = red;
 		}
 
 
