@@ -158,5 +158,16 @@ public class GameTests : Play {
 		Assert.Equal (0f, Vector3.Distance (GameObject.Find ("Look").transform.position, cam.position), 0.01f);
 		Run ("button Fire3", "wait 1");
 		Assert.Equal (0f, Vector3.Distance (GameObject.Find ("Cam").transform.position, cam.position), 0.01f);
+
+		// With no Look in the scene, aiming keeps the camera on Cam.
+		Host.Start (("no Look", () => {
+			new GameObject ("Cam");
+			new GameObject ("Quad");
+			cam = new GameObject ("Camera").transform;
+			cam.position = new Vector3 (0f, 10f, -20f);
+			cam.gameObject.AddComponent<CameraFollow> ();
+		}));
+		Run ("button Fire3", "wait 1");
+		Assert.Equal (0f, Vector3.Distance (new Vector3 (0f, 0f, 0f), cam.position), 0.01f);
 	}
 }

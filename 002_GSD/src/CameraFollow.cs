@@ -33,9 +33,9 @@ public class CameraFollow : MonoBehaviour {
 	void LateUpdate() {
 		if (Input.GetButtonDown("Fire3"))
 			aim = !aim;
-		// LookAtPos is only set when an object named "Look" exists, so aiming needs that object in
-		// the scene.
-		if (aim) {
+		// LookAtPos is only set when an object named "Look" exists; without it the camera keeps to
+		// StandartPos.
+		if (aim && LookAtPos) {
 			transform.position = Vector3.Lerp(transform.position, LookAtPos.position, Time.deltaTime * Smooth);
 			transform.forward = Vector3.Lerp(transform.forward, LookAtPos.forward, Time.deltaTime * Smooth);
 		} else {
