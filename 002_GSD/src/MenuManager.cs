@@ -160,7 +160,7 @@ public class MenuManager : MonoBehaviour {
 		{
 			MusicLabel.color = Color.green;
 			MusicLabel.text ="Music On";
-			this.gameObject.GetComponent<AudioSource>().mute = false;
+			this.gameObject.GetComponent<AudioSource>().mute = isEscape;
 		}
 		else if(PlayerPrefs.GetString("MusicOn") =="False")
 		{
