@@ -37,7 +37,7 @@ public class GameMaster : MonoBehaviour
 
 		//Game Script
 
-		GameObject[] totalDinLeft;
+		GameObject[] passengersLeft;
 
 
 
@@ -249,14 +249,12 @@ public class GameMaster : MonoBehaviour
 				// Passengers are counted by tag every frame, so the Civilian prefab must carry the
 				// "Civilian" tag. Otherwise the count is zero on the first frame and the level
 				// completes at once.
-				totalDinLeft = GameObject.FindGameObjectsWithTag ("Civilian");
+				passengersLeft = GameObject.FindGameObjectsWithTag ("Civilian");
 		
-				int totalDin = totalDinLeft.Length;
+				int totalPassengersLeft = passengersLeft.Length;
 		
-				string InString = string.Format ("{0}", totalDin);
-
 				//All passengers are zero then the level is complete
-				if (totalDin == 0) {
+				if (totalPassengersLeft == 0) {
 						isComplet = true;
 			
 						// Completing level N unlocks level N+1; for example, level 3 writes L4 =
